@@ -1,0 +1,6 @@
+namespace SOLNOTEC.BaseClass.EntityModel {
+  /// <summary>
+  /// A zone of a security system.
+  /// </summary>
+  public class SOLNOTECSecuritySystemZone { }
+}

@@ -1,0 +1,3 @@
+namespace SOLNOTEC.BaseClass {
+  public delegate void SOLNOTECAnalogChanged(ushort value);
+}
