@@ -1,13 +1,6 @@
 using System;
-using Crestron.DeviceDrivers.Engines.EntityModel;
 using Crestron.DeviceDrivers.EntityModel;
-using Crestron.DeviceDrivers.EntityModel.Descriptors;
-using Crestron.DeviceDrivers.EntityModel.Descriptors.ActionDescriptors;
-using Crestron.DeviceDrivers.EntityModel.Descriptors.CapabilityDescriptors;
-using Crestron.DeviceDrivers.EntityModel.Descriptors.ActionValueDescriptors;
 using Crestron.DeviceDrivers.EntityModel.Extensions;
-using Crestron.DeviceSupport.EntityModel.Providers;
-using Crestron.DeviceDrivers.Utilities.Serialization;
 using SOLNOTEC.BaseClass.EntityModel.AV;
 using Crestron.DeviceDrivers.EntityModel.Data;
 
