@@ -234,7 +234,7 @@ namespace SOLNOTEC.SDK.Host {
       return handleApplyConfigurationItemsReturn();
     }
 
-    protected void establishConfiguration(DelegateDataDrivenConfigurationController.ApplyConfigurationItemValuesFunc func) {
+    protected override void establishConfiguration(DelegateDataDrivenConfigurationController.ApplyConfigurationItemValuesFunc func) {
       onConsole?.Invoke(iu(-1618986018));
       CPLLCIO.fillIn(driverLogger.Args.Definition.Items);
       ConfigurationController = new DelegateDataDrivenConfigurationController(driverLogger.Args, func, null, null);
