@@ -163,7 +163,7 @@ namespace SOLNOTEC.SDK.Host {
         logger.Start();
         // A display set by the constructor is kept and not replaced.
         if (logger.displayMessage is null) { logger.displayMessage = displayMessage; }
-      }
+      } else { logger.Stop(); }
       onConsole?.Invoke(string.Format(iu(-1618986317), layer, driverLogger != null));
       if (driverLogger != null) { driverLogger.onConsole = layer ? toConsole : null; }
       debuggingChanged(layer);
