@@ -129,7 +129,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     (b) => radioTunerCapability.onRecallPreset?.Invoke((int)b["Preset"].NumberValue),
                     (b) =>
                     {
-                        if (radioTunerCapability.onRecallPreset != null)
+                        if (radioTunerCapability.onRecallPreset == null)
                         {
                             return null;
                         }
@@ -170,7 +170,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     (b) => radioTunerCapability.onSavePreset?.Invoke((int)b["Preset"].NumberValue),
                     (b) =>
                     {
-                        if (radioTunerCapability.onSavePreset != null)
+                        if (radioTunerCapability.onSavePreset == null)
                         {
                             return null;
                         }
