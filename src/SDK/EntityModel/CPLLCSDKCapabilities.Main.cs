@@ -195,8 +195,9 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var action = new SOLNOTECAction();
             setValue?.Invoke(action);
-            addFunction(name, handler);
-            function(name).Values = setValue is null ? null : action;
+            var function = this.function(name);
+            function.Handler = handler;
+            function.Values = setValue is null ? null : action;
         }
 
         private static void describe<T>(SOLNOTECAction action, string range = null, string unit = null)
@@ -239,6 +240,7 @@ namespace SOLNOTEC.SDK.EntityModel
         private void SetValueAudioLevelConfiguration_StartupRangeAbstracted(SOLNOTECAction action) { action.range = _Capabilities.AudioLevelConfiguration_StartupRange.ToDescription(); }
 
         private void SetValueAudioLevelConfiguration_StartupRangeDecibel(SOLNOTECAction action) { describe<double>(action, _Capabilities.AudioLevelConfiguration_StartupDecibelRange.ToDescription()); }
+
         // Data definitions and data actions (.2.cs) -----------------------------------------------
 
         private void AddDataDefinition<T>(string name, string range = null, string relativeRange = null, string capabilityValues = null, string unit = null, string description = null, SOLNOTECRange valueRange = null)

@@ -22,10 +22,11 @@ namespace SOLNOTEC.SDK.Extension {
     public CPLLCSDKExtensionUIButtonList(SOLNOTECListButtonsDevice device, string coverType, int maximum, string item, int number) : base(item) {
       _device = device;
       Properties["coverType"] = coverType;
-      foreach (var name in device.items.Take(maximum)) { Properties[name] = false; }
+      var items = device.items.Take(maximum).ToList();
+      foreach (var name in items) { Properties[name] = false; }
       Functions["select"] = new DriverEntityFunction() {
         Handler = (arguments) => select(arguments.GetActionValue<string>("item")) ? null : DriverEntityCommandResult.Failure,
-        Values = device.items.Take(maximum).ToList()
+        Values = items
       };
     }
 
