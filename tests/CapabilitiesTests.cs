@@ -82,6 +82,7 @@ namespace SOLNOTEC.Tests {
       var tuner = new SOLNOTECRadioTuner() {
         numberedPresets = new Dictionary<int, string>() { { 3, "three" } },
         onRecallPreset = presets.Add,
+        onSavePreset = presets.Add,
         onSetFrequencyBand = (value) => band = value,
         frequency = "101.1"
       };
@@ -90,6 +91,7 @@ namespace SOLNOTEC.Tests {
       Assert.Null(entity.Invoke("RecallPreset", arguments("Preset", new DriverEntityValue(3))));
       Assert.NotNull(entity.Invoke("RecallPreset", arguments("Preset", new DriverEntityValue("three"))));
       Assert.NotNull(entity.Invoke("RecallPreset", new Dictionary<string, DriverEntityValue>()));
+      Assert.NotNull(entity.Invoke("SavePreset", new Dictionary<string, DriverEntityValue>()));
       Assert.Null(entity.Invoke("SetFrequencyBand", arguments("Band", new DriverEntityValue("FM"))));
       Assert.Equal(new[] { 3 }, presets);
       Assert.Equal(SOLNOTECRadioTunerFrequencyBand.FM, band);

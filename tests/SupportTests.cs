@@ -51,6 +51,10 @@ namespace SOLNOTEC.Tests {
       analog.Ramp(5);
       Assert.True(waitFor(() => { lock (values) { return values.Count > 5; } }));
       lock (values) { Assert.Equal(new ushort[] { 1, 2, 3, 4, 5 }, values.Distinct()); }
+      analog.Ramp(1000);
+      Assert.True(waitFor(() => analog.uShortValue == 1000, 4000));
+      analog.Ramp(0);
+      Assert.True(waitFor(() => analog.uShortValue == 0, 4000));
     }
 
     [Fact]

@@ -118,15 +118,12 @@ namespace SOLNOTEC.Support {
           _timer.Elapsed += delegate {
             lock (_lockingObject) {
               if (k != _timerVersion) { return; }
-              // The first skip ticks do nothing. After that, a one-unit step runs on every second
-              // tick.
-              if (skip-- > 0) { return; }
-              skip = 1;
               if (flag ? _value >= target : _value <= target) {
                 stopTimer();
                 setValue(target);
               } else {
-                setValue((ushort)(_value + (flag ? 1 : -1)));
+                // Each tick moves skip units, and never past the target.
+                setValue((ushort)(flag ? Math.Min(_value + skip, target) : Math.Max(_value - skip, target)));
               }
             }
             notify();
