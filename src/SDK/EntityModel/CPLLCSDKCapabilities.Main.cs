@@ -64,8 +64,9 @@ namespace SOLNOTEC.SDK.EntityModel
             each(c.audioLevel, CreateProviderFeedback);
             each(c.audioLevelConfiguration, CreateProviderFeedback);
             each(c.audioLimiter, CreateProviderFeedback);
-            // AudioLowCut and MicrophonePosition: the functions of .4.cs, which set the value and
-            // publish it when no handler is set. Their properties come with the first Update.
+            // AudioLowCut and MicrophonePosition: the functions of the property entities, which set
+            // the value and publish it when no handler is set. Their properties come with the first
+            // Update.
             each(c.audioLowCut, CreateSOLNOTECAudioLowCut);
             each(c.microphonePosition, CreateSOLNOTECMicrophonePosition);
             each(c.audioMixer, PopulateSDKCapabilties);
@@ -78,7 +79,8 @@ namespace SOLNOTEC.SDK.EntityModel
             each(c.mediaBridging, implement);
             each(c.mediaChannel, implement);
             each(c.mediaMenuButton, implement);
-            // MediaPlayback: .3.cs, which adds every command to the properties that .4.cs adds.
+            // MediaPlayback: the implementations, which add every command to the properties that the
+            // property entities add.
             each(c.mediaPlayback, implement);
             each(c.radioTuner, CreateSOLNOTECRadioTuner);
             each(c.videoContent, CreateSOLNOTECVideoContent);
@@ -106,9 +108,11 @@ namespace SOLNOTEC.SDK.EntityModel
             each(c.audioLevel, SyncProviderFeedback);
             each(c.audioLevelConfiguration, SyncProviderFeedback);
             each(c.audioLimiter, SyncProviderFeedback);
-            // AudioLowCut: .4.cs, the update its own functions call; .cs publishes the same value.
+            // AudioLowCut: the property entities' update, which its own functions call; the provider
+            // feedbacks publish the same value.
             each(c.audioLowCut, UpdateSOLNOTECAudioLowCut);
-            // MicrophonePosition: .2.cs, which publishes all five values where .4.cs publishes one.
+            // MicrophonePosition: the data definitions, which publish all five values where the
+            // property entities publish one.
             each(c.microphonePosition, PopulateSDKValues);
             each(c.audioMixer, PopulateSDKValues);
             each(c.audioOutputMonitoring, PopulateSDKValues);
@@ -120,7 +124,7 @@ namespace SOLNOTEC.SDK.EntityModel
             each(c.mediaBridging, implementDefaults);
             each(c.mediaChannel, implementDefaults);
             each(c.mediaMenuButton, implementDefaults);
-            // MediaPlayback: .4.cs, the only file that publishes its values.
+            // MediaPlayback: the property entities, the only part that publishes its values.
             each(c.mediaPlayback, UpdateSOLNOTECMediaPlayback);
             each(c.radioTuner, UpdateSOLNOTECRadioTuner);
             each(c.videoContent, UpdateSOLNOTECVideoContent);
@@ -158,7 +162,7 @@ namespace SOLNOTEC.SDK.EntityModel
             return device;
         }
 
-        // Feedbacks and provider actions (.cs) ----------------------------------------------------
+        // Feedbacks and provider actions (ProviderFeedbacks) ---------------------------------------
 
         /// <summary>
         /// Declares a property with the default value of T. The range, values and unit name what
@@ -241,7 +245,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
         private void SetValueAudioLevelConfiguration_StartupRangeDecibel(SOLNOTECAction action) { describe<double>(action, _Capabilities.AudioLevelConfiguration_StartupDecibelRange.ToDescription()); }
 
-        // Data definitions and data actions (.2.cs) -----------------------------------------------
+        // Data definitions and data actions (DataDefinitions) --------------------------------------
 
         private void AddDataDefinition<T>(string name, string range = null, string relativeRange = null, string capabilityValues = null, string unit = null, string description = null, SOLNOTECRange valueRange = null)
         {
@@ -291,7 +295,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
         private void AddRelativeCaptureValue(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
-        // Implemented values and commands (.3.cs) -------------------------------------------------
+        // Implemented values and commands (Implementations) ----------------------------------------
 
         private void implement<T>(string name, string range = null, string relativeRange = null, string capabilityValues = null)
         {
@@ -316,7 +320,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
         private void setDefaultValueForCapabilityFeedback<T>(string name, T value) { SetFeedbackValue(name, value); }
 
-        // Property and function entities (.4.cs) --------------------------------------------------
+        // Property and function entities (PropertyEntities) ---------------------------------------
 
         private void AddPropertyEntity<T>(string name) { CreateProviderFeedback<T>(name); }
 
