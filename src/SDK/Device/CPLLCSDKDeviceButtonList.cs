@@ -28,16 +28,11 @@ namespace SOLNOTEC.SDK.Device
         /// <summary>
         /// The owner of the list.
         /// </summary>
-        protected ICPLLCOwner ccy() { return owner; }
+        protected ICPLLCOwner getOwner() { return owner; }
 
         /// <summary>
-        /// The list device whose items the list shows.
+        /// The list device whose items the list shows and whose coverType covers its buttons.
         /// </summary>
-        protected SOLNOTECListButtonsDevice fsk() { return device; }
-
-        /// <summary>
-        /// The list device whose coverType covers the list's buttons.
-        /// </summary>
-        protected SOLNOTECListButtonsDevice fsl() { return device; }
+        protected SOLNOTECListButtonsDevice getDevice() { return device; }
     }
 }

@@ -38,8 +38,8 @@ namespace SOLNOTEC.SDK.Device
         /// </remarks>
         protected override CPLLCSDKExtensionUIButtonList newList(string item, int number)
         {
-            onConsole?.Invoke(string.Format("Creating Interlock List for Owner:{0}, Item:{1}, Default:{2}", ccy().Name, item, number));
-            return new CPLLCSDKExtensionUIListInterlock(fsk(), fsl().coverType, 100, item, number);
+            onConsole?.Invoke(string.Format("Creating Interlock List for Owner:{0}, Item:{1}, Default:{2}", getOwner().Name, item, number));
+            return new CPLLCSDKExtensionUIListInterlock(getDevice(), getDevice().coverType, 100, item, number);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace SOLNOTEC.SDK.Device
         /// <param name="mode">The mode to set</param>
         public void setMode(string mode)
         {
-            onConsole?.Invoke("Setting Interlock List Mode " + ccy().Name + " to " + mode);
+            onConsole?.Invoke("Setting Interlock List Mode " + getOwner().Name + " to " + mode);
             (_list as CPLLCSDKExtensionUIListInterlock)?.setMode(mode);
         }
     }

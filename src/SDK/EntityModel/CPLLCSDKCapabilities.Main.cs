@@ -45,7 +45,7 @@ namespace SOLNOTEC.SDK.EntityModel
         /// <summary>
         /// The entities under this device's entity, by name.
         /// </summary>
-        private IDictionary<string, BaseDriverEntity> cys { get => entity.SubEntities; }
+        private IDictionary<string, BaseDriverEntity> subEntities { get => entity.SubEntities; }
 
         #endregion Properties
 

@@ -508,7 +508,7 @@ namespace SOLNOTEC.SDK.EntityModel
         /// <returns></returns>
         bool ContainsMediaPlayer(string name)
         {
-            return cys.ContainsKey(name);
+            return subEntities.ContainsKey(name);
         }
 
         /// <summary>
@@ -518,8 +518,7 @@ namespace SOLNOTEC.SDK.EntityModel
         /// <returns></returns>
         string GetMediaPlayerId(string name)
         {
-            BaseDriverEntity temp = (BaseDriverEntity)cys[name];
-            return temp.ControllerId;
+            return subEntities[name].ControllerId;
         }
 
         /// <summary>
