@@ -99,7 +99,7 @@ namespace SOLNOTEC.SDK.Host {
     /// <summary>
     /// Gets or sets the driver version shown on the console.
     /// </summary>
-    private string licenseKey { get => _driverVersion; set => _driverVersion = value; }
+    private string driverVersion { get => _driverVersion; set => _driverVersion = value; }
 
     #endregion Debugging
 
@@ -126,12 +126,12 @@ namespace SOLNOTEC.SDK.Host {
     protected void establishDebugging() {
       var name = Assembly.GetExecutingAssembly().GetName().Name;
       isConsole = isTesting;
-      licenseKey = SOLNOTECLicenseFiles.driverVersion(Assembly.GetExecutingAssembly());
+      driverVersion = SOLNOTECLicenseFiles.driverVersion(Assembly.GetExecutingAssembly());
       // An empty version falls back to the same default the field starts with.
-      if (licenseKey == string.Empty) { licenseKey = iu(-1618986611); }
+      if (driverVersion == string.Empty) { driverVersion = iu(-1618986611); }
       onConsole?.Invoke(iu(-1618986729) + name);
       if (isConsole) {
-        CrestronConsole.PrintLine($"{_module}{iu(-1618907374)}{licenseKey}{iu(-1618986651)}");
+        CrestronConsole.PrintLine($"{_module}{iu(-1618907374)}{driverVersion}{iu(-1618986651)}");
       }
       // Both flags use the same first argument. One is keyed by the assembly name and the other by
       // a fixed name, so either file can turn debugging on.
@@ -152,21 +152,21 @@ namespace SOLNOTEC.SDK.Host {
       onConsole?.Invoke(iu(-1618986631));
       // Debugging is on when testing was detected at startup or either flag file is set. A flag
       // that has not been created yet counts as not set.
-      var layer = isConsole || (flagLayer?.isSet ?? false) || (flagConsole?.isSet ?? false);
+      var debugging = isConsole || (flagLayer?.isSet ?? false) || (flagConsole?.isSet ?? false);
       // Nothing happens unless the state changes, so repeated flag events do not reprint the
       // banner or restart the logger.
-      if (layer == isTesting) { return; }
-      CrestronConsole.PrintLine($"{_module}{iu(-1618907374)}{licenseKey}{iu(-1618986335) + (layer ? iu(-1618922862) : iu(-1618933671))}");
-      isTesting = layer;
-      Settings.isTesting = layer;
-      if (layer) {
+      if (debugging == isTesting) { return; }
+      CrestronConsole.PrintLine($"{_module}{iu(-1618907374)}{driverVersion}{iu(-1618986335) + (debugging ? iu(-1618922862) : iu(-1618933671))}");
+      isTesting = debugging;
+      Settings.isTesting = debugging;
+      if (debugging) {
         logger.Start();
         // A display set by the constructor is kept and not replaced.
         if (logger.displayMessage is null) { logger.displayMessage = displayMessage; }
       } else { logger.Stop(); }
-      onConsole?.Invoke(string.Format(iu(-1618986317), layer, driverLogger != null));
-      if (driverLogger != null) { driverLogger.onConsole = layer ? toConsole : null; }
-      debuggingChanged(layer);
+      onConsole?.Invoke(string.Format(iu(-1618986317), debugging, driverLogger != null));
+      if (driverLogger != null) { driverLogger.onConsole = debugging ? toConsole : null; }
+      debuggingChanged(debugging);
     }
 
     /// <summary>
@@ -273,20 +273,20 @@ namespace SOLNOTEC.SDK.Host {
 
     #region Callbacks
 
-    private void toLog(string thing) {
-      logger.Log(thing);
+    private void toLog(string message) {
+      logger.Log(message);
     }
 
-    private void displayConsole(string n) {
-      CrestronConsole.PrintLine($"{_module}{iu(-1618907374)}{n}");
+    private void displayConsole(string message) {
+      CrestronConsole.PrintLine($"{_module}{iu(-1618907374)}{message}");
     }
 
-    private void onFlag(bool n) {
+    private void onFlag(bool isSet) {
       updateDebugging();
     }
 
-    private void displayMessage(string obj) {
-      CrestronConsole.PrintLine($"{_module}{iu(-1618907374)}{obj}");
+    private void displayMessage(string message) {
+      CrestronConsole.PrintLine($"{_module}{iu(-1618907374)}{message}");
     }
 
     private void checkLicense() {
