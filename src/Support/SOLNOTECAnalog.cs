@@ -107,23 +107,23 @@ namespace SOLNOTEC.Support {
           interval = 2000d / Math.Abs(target - value);
           var skip = 1;
           if (interval < 150) {
-            skip = (int)Math.Round((150 / interval)) + 1;
+            skip = (int)Math.Round(150 / interval) + 1;
             interval = 150;
           }
-          var flag = target > value;
+          var rising = target > value;
           // stopTimer bumps _timerVersion, so a tick already queued from an older timer sees a
           // mismatch and returns.
-          var k = _timerVersion;
+          var version = _timerVersion;
           _timer = new Timer(interval) { AutoReset = true };
           _timer.Elapsed += delegate {
             lock (_lockingObject) {
-              if (k != _timerVersion) { return; }
-              if (flag ? _value >= target : _value <= target) {
+              if (version != _timerVersion) { return; }
+              if (rising ? _value >= target : _value <= target) {
                 stopTimer();
                 setValue(target);
               } else {
                 // Each tick moves skip units, and never past the target.
-                setValue((ushort)(flag ? Math.Min(_value + skip, target) : Math.Max(_value - skip, target)));
+                setValue((ushort)(rising ? Math.Min(_value + skip, target) : Math.Max(_value - skip, target)));
               }
             }
             notify();
@@ -142,8 +142,8 @@ namespace SOLNOTEC.Support {
     public static ushort ToCrestron(int percentage) {
       // For example, 50 gives 32900. Anything at 0 or below gives 0, and anything at 100 or above
       // gives 65535.
-      if (percentage <= Crestron0Percent) { return 0; }
-      if (percentage >= 100) { return 65535; }
+      if (percentage <= Crestron0Percent) { return Crestron0Percent; }
+      if (percentage >= 100) { return Crestron100Percent; }
       return (ushort)(percentage * Crestron1Percent);
     }
 
@@ -176,23 +176,23 @@ namespace SOLNOTEC.Support {
       return percentage;
     }
 
-    private void startStep(bool b) {
+    private void startStep(bool up) {
       lock (_lockingObject) {
         stopTimer();
-        if (step(b)) {
-          var k = _timerVersion;
+        if (step(up)) {
+          var version = _timerVersion;
           // System.Timers.Timer rejects an interval of zero, so both intervals are at least 1. The
           // first tick waits startTimer, and later ticks repeat every incrementTimer.
           _timer = new Timer(Math.Max(startTimer, (ushort)1)) { AutoReset = false };
           _timer.Elapsed += delegate {
             lock (_lockingObject) {
-              if (_timerVersion != k) { return; }
+              if (_timerVersion != version) { return; }
               if (!_timer.AutoReset) {
                 _timer.Interval = Math.Max(incrementTimer, (ushort)1);
                 _timer.AutoReset = true;
                 _timer.Start();
               }
-              if (!step(b)) { stopTimer(); }
+              if (!step(up)) { stopTimer(); }
             }
             notify();
           };
@@ -205,13 +205,13 @@ namespace SOLNOTEC.Support {
     /// <summary>
     /// Raises or lowers the analog.
     /// </summary>
-    private bool step(bool b) {
+    private bool step(bool up) {
       var v = _value;
-      var result = b ? ((v < Max) ? ((ushort)(v + 1u)) : Max) : ((v > Min) ? ((ushort)(v - 1u)) : Min);
+      var result = up ? ((v < Max) ? ((ushort)(v + 1u)) : Max) : ((v > Min) ? ((ushort)(v - 1u)) : Min);
       setValue(result);
       // Returns false once the value reaches the limit in that direction, which stops the repeat
       // timer.
-      return !b ? result > Min : result < Max;
+      return !up ? result > Min : result < Max;
     }
 
     private void setValue(ushort uShortValue) {
