@@ -97,7 +97,7 @@ namespace SOLNOTEC.SDK.Virtual.BluRayPlayer {
         }
       };
       // The node and the connector share one list naming video and audio content.
-      var attribute = new List<SOLNOTECMediaDeviceContentAttribute> { SOLNOTECMediaDeviceContentAttribute.Video, SOLNOTECMediaDeviceContentAttribute.Audio };
+      var contentAttributes = new List<SOLNOTECMediaDeviceContentAttribute> { SOLNOTECMediaDeviceContentAttribute.Video, SOLNOTECMediaDeviceContentAttribute.Audio };
       SOLNOTECMediaDevice media = device.Capabilities.mediaDevice;
       media.hasNodeSubContainers = false;
       media.hasRoute = false;
@@ -106,7 +106,7 @@ namespace SOLNOTEC.SDK.Virtual.BluRayPlayer {
       media.nodes[iu(-1618987653)] = new SOLNOTECMediaDeviceNode() {
         Entity = null,
         Name = iu(-1618987384),
-        ContentAttributes = attribute,
+        ContentAttributes = contentAttributes,
         SubContainerId = null
       };
       media.connectors[iu(-1618987653)] = new SOLNOTECMediaDeviceConnector() {
@@ -115,12 +115,12 @@ namespace SOLNOTEC.SDK.Virtual.BluRayPlayer {
         Group = null,
         SlotLabel = null,
         Type = SOLNOTECMediaDeviceConnectorType.Hdmi,
-        ContentAttributes = attribute
+        ContentAttributes = contentAttributes
       };
       media.nodes[iu(-1618985116)] = new SOLNOTECMediaDeviceNode() {
         Entity = null,
         Name = iu(-1618987369),
-        ContentAttributes = attribute,
+        ContentAttributes = contentAttributes,
         SubContainerId = null
       };
       // The route from the source to the output is permanently active, and the active route is set
@@ -190,19 +190,19 @@ namespace SOLNOTEC.SDK.Virtual.BluRayPlayer {
       endExtension(ApplyConfigurationItems);
     }
 
-    private void onDevicePowerState(bool b) {
-      onConsole?.Invoke(string.Format(iu(-1618987520), iu(-1618987920), b));
+    private void onDevicePowerState(bool on) {
+      onConsole?.Invoke(string.Format(iu(-1618987520), iu(-1618987920), on));
       // The state is written and an update is sent even when the power state has not changed.
-      power.state = b ? SOLNOTECDevicePowerState.On : SOLNOTECDevicePowerState.Off;
+      power.state = on ? SOLNOTECDevicePowerState.On : SOLNOTECDevicePowerState.Off;
       sdkDevice.Update();
     }
 
-    private void mediaPlaybackPlayback(SOLNOTECMediaPlaybackPlaybackStatus b, SOLNOTECCommandFunction f) {
-      onConsole?.Invoke(string.Format(iu(-1618987497), iu(-1618987920), b, f));
+    private void mediaPlaybackPlayback(SOLNOTECMediaPlaybackPlaybackStatus status, SOLNOTECCommandFunction f) {
+      onConsole?.Invoke(string.Format(iu(-1618987497), iu(-1618987920), status, f));
       // A Low call changes nothing and sends no update. Every other function value sets the
       // status.
       if (f == SOLNOTECCommandFunction.Low) { return; }
-      playback.status = b;
+      playback.status = status;
       sdkDevice.Update();
     }
 
