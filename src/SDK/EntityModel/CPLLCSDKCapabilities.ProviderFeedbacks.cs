@@ -184,7 +184,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasLower)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevel_Lower.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevel_RelativeRangeAbstracted, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevel_Lower.ToDescription(), SetValueAudioLevel_RelativeRangeAbstracted, (dictionary) =>
                 {
                     return sendingClass.Lower();
                 });
@@ -200,7 +200,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasRaise)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevel_Raise.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevel_RelativeRangeAbstracted, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevel_Raise.ToDescription(), SetValueAudioLevel_RelativeRangeAbstracted, (dictionary) =>
                 {
                     return sendingClass.Raise();
                 });
@@ -224,7 +224,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasSetRelative)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevel_SetRelative.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevel_RelativeRange, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevel_SetRelative.ToDescription(), SetValueAudioLevel_RelativeRange, (dictionary) =>
                 {
                     return sendingClass.SetRelative(dictionary.GetActionValue<double>(_ActionArguments.Value.ToDescription()));
                 });
@@ -335,7 +335,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasLowerMaximum)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_LowerMaximum.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_MaximumRangeAbstracted, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_LowerMaximum.ToDescription(), SetValueAudioLevelConfiguration_MaximumRangeAbstracted, (dictionary) =>
                 {
                     return sendingClass.LowerMaximum();
                 });
@@ -343,7 +343,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasLowerMinimum)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_LowerMinimum.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_MinimumRangeAbstracted, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_LowerMinimum.ToDescription(), SetValueAudioLevelConfiguration_MinimumRangeAbstracted, (dictionary) =>
                 {
                     return sendingClass.LowerMinimum();
                 });
@@ -351,7 +351,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasLowerStartup)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_LowerStartup.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_StartupRangeAbstracted, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_LowerStartup.ToDescription(), SetValueAudioLevelConfiguration_StartupRangeAbstracted, (dictionary) =>
                 {
                     return sendingClass.LowerStartup();
                 });
@@ -359,7 +359,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasRaiseMaximum)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_RaiseMaximum.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_MaximumRangeAbstracted, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_RaiseMaximum.ToDescription(), SetValueAudioLevelConfiguration_MaximumRangeAbstracted, (dictionary) =>
                 {
                     return sendingClass.RaiseMaximum();
                 });
@@ -367,7 +367,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasRaiseMinimum)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_RaiseMinimum.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_MinimumRangeAbstracted, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_RaiseMinimum.ToDescription(), SetValueAudioLevelConfiguration_MinimumRangeAbstracted, (dictionary) =>
                 {
                     return sendingClass.RaiseMinimum();
                 });
@@ -375,7 +375,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasRaiseStartup)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_RaiseStartup.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_StartupRangeAbstracted, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_RaiseStartup.ToDescription(), SetValueAudioLevelConfiguration_StartupRangeAbstracted, (dictionary) =>
                 {
                     return sendingClass.RaiseStartup();
                 });
@@ -383,7 +383,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasSetMaximum)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetMaximum.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_MaximumRange, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetMaximum.ToDescription(), SetValueAudioLevelConfiguration_MaximumRange, (dictionary) =>
                 {
                     return sendingClass.SetMaximum(dictionary.GetActionValue<double>(_ActionArguments.Value.ToDescription()));
                 });
@@ -391,7 +391,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasSetMaximumDecibels)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetMaximumDecibels.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_MaximumRangeDecibel, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetMaximumDecibels.ToDescription(), SetValueAudioLevelConfiguration_MaximumRangeDecibel, (dictionary) =>
                 {
                     return sendingClass.SetMaximumDecibels(dictionary.GetActionValue<double>(_ActionArguments.Value.ToDescription()));
                 });
@@ -407,7 +407,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasSetMinimum)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetMinimum.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_MinimumRange, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetMinimum.ToDescription(), SetValueAudioLevelConfiguration_MinimumRange, (dictionary) =>
                 {
                     return sendingClass.SetMinimum(dictionary.GetActionValue<double>(_ActionArguments.Value.ToDescription()));
                 });
@@ -415,7 +415,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasSetMinimumDecibels)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetMinimumDecibels.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_MinimumRangeDecibel, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetMinimumDecibels.ToDescription(), SetValueAudioLevelConfiguration_MinimumRangeDecibel, (dictionary) =>
                 {
                     return sendingClass.SetMinimumDecibels(dictionary.GetActionValue<double>(_ActionArguments.Value.ToDescription()));
                 });
@@ -431,7 +431,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasSetStartup)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetStartup.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_StartupRange, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetStartup.ToDescription(), SetValueAudioLevelConfiguration_StartupRange, (dictionary) =>
                 {
                     return sendingClass.SetStartup(dictionary.GetActionValue<double>(_ActionArguments.Value.ToDescription()));
                 });
@@ -439,7 +439,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (sendingClass.hasSetStartupDecibels)
             {
-                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetStartupDecibels.ToDescription(), (Action<SOLNOTECAction>)SetValueAudioLevelConfiguration_StartupRangeDecibel, (dictionary) =>
+                CreateProviderAction(_CapabilityNames.AudioLevelConfiguration_SetStartupDecibels.ToDescription(), SetValueAudioLevelConfiguration_StartupRangeDecibel, (dictionary) =>
                 {
                     return sendingClass.SetStartupDecibels(dictionary.GetActionValue<double>(_ActionArguments.Value.ToDescription()));
                 });
