@@ -9,12 +9,12 @@ namespace SOLNOTEC.SDK.EntityModel
     public partial class CPLLCSDKCapabilities : IDisposable
     {
         #region Capabilities
-        private void PopulateSDKCapabilties(SOLNOTECAudioMixer audioMixerInterface)
+        private void PopulateSDKCapabilities(SOLNOTECAudioMixer audioMixerInterface)
         {
             onConsole?.Invoke("Setting up Data Definations for (" + Name + ": Audio Mixer)");
             if (audioMixerInterface.hasSetCrosspointGain)
             {
-                AddGainDataDefination("gainRange", audioMixerInterface.gainRange);
+                AddGainDataDefinition("gainRange", audioMixerInterface.gainRange);
             }
             if (audioMixerInterface.hasMinIsNegativeInfinity)
             {
@@ -69,7 +69,7 @@ namespace SOLNOTEC.SDK.EntityModel
                                     audioMixerInterface.nodes);
             }
         }
-        private void PopulateSDKCapabilties(SOLNOTECAudioOutputMonitoring audioOutputMonitoringInterface)
+        private void PopulateSDKCapabilities(SOLNOTECAudioOutputMonitoring audioOutputMonitoringInterface)
         {
             onConsole?.Invoke("Setting up Data Definations for (" + Name + ": Audio Output Monitoring)");
             if (audioOutputMonitoringInterface.hasImpedance)
@@ -146,55 +146,55 @@ namespace SOLNOTEC.SDK.EntityModel
                                     audioOutputMonitoringInterface.rmsVoltage);
             }
         }
-        private void PopulateSDKCapabilties(SOLNOTECAudioStereoBalance audioStereoBalanceInterface)
+        private void PopulateSDKCapabilities(SOLNOTECAudioStereoBalance audioStereoBalanceInterface)
         {
             onConsole?.Invoke("Setting up Data Definations for (" + Name + ": Audio Stereo Balance)");
             if (audioStereoBalanceInterface.hasBalance || audioStereoBalanceInterface.hasSetBalance)
             {
-                AddBalanceDataDefination($"balanceRange", audioStereoBalanceInterface.balanceRange);
+                AddBalanceDataDefinition("balanceRange", audioStereoBalanceInterface.balanceRange);
             }
             if (audioStereoBalanceInterface.hasBalance)
             {
-                AddDataDefinition<Int64>($"balance",
-                                    $"balanceRange");
+                AddDataDefinition<Int64>("balance",
+                                    "balanceRange");
             }
             if (audioStereoBalanceInterface.hasIsMono)
             {
-                AddDataDefinition<Boolean>($"isMono");
+                AddDataDefinition<Boolean>("isMono");
             }
 
             if (audioStereoBalanceInterface.hasBalanceLeft)
-                AddDataAction($"balanceLeft",
+                AddDataAction("balanceLeft",
                                          (o) => audioStereoBalanceInterface.BalanceLeft(),
                                          (parameters) => audioStereoBalanceInterface.ToDictionary());
 
             if (audioStereoBalanceInterface.hasBalanceRight)
-                AddDataAction($"balanceRight",
+                AddDataAction("balanceRight",
                                          (o) => audioStereoBalanceInterface.BalanceRight(),
                                          (parameters) => audioStereoBalanceInterface.ToDictionary());
 
             if (audioStereoBalanceInterface.hasMonoOff)
-                AddDataAction($"monoOff",
+                AddDataAction("monoOff",
                                          null,
                                          (parameters) => audioStereoBalanceInterface.MonoOff());
 
             if (audioStereoBalanceInterface.hasMonoOn)
-                AddDataAction($"monoOn",
+                AddDataAction("monoOn",
                                          null,
                                          (parameters) => audioStereoBalanceInterface.MonoOn());
 
             if (audioStereoBalanceInterface.hasSetBalance)
-                AddDataAction($"setBalance",
+                AddDataAction("setBalance",
                                          (o) => audioStereoBalanceInterface.SetBalance(),
                                          (parameters) => audioStereoBalanceInterface.ToDictionary());
 
             if (audioStereoBalanceInterface.hasSetBalanceToCenter)
-                AddDataAction($"setBalanceToCenter",
+                AddDataAction("setBalanceToCenter",
                                          null,
                                          (parameters) => audioStereoBalanceInterface.SetBalanceToCenter());
 
             if (audioStereoBalanceInterface.hasToggleMono)
-                AddDataAction($"toggleMono",
+                AddDataAction("toggleMono",
                                          null,
                                          (parameters) => audioStereoBalanceInterface.ToggleMono());
         }
@@ -203,26 +203,26 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke("Setting up Data Captures for (" + Name + ": Audio Stereo Balance)");
             if (audioStereoBalanceInterface.hasBalance)
             {
-                AddValue($"balance",
+                AddValue("balance",
                                     audioStereoBalanceInterface.balance);
             }
             if (audioStereoBalanceInterface.hasBalance || audioStereoBalanceInterface.hasSetBalance)
             {
-                AddBalanceCaptureValue($"balanceRange",
+                AddBalanceCaptureValue("balanceRange",
                                     audioStereoBalanceInterface.balanceRange);
             }
             if (audioStereoBalanceInterface.hasIsMono)
             {
-                AddValue($"isMono",
+                AddValue("isMono",
                                     audioStereoBalanceInterface.isMono);
             }
         }
-        private void PopulateSDKCapabilties(SOLNOTECAudioSurround audioSurroundInterface)
+        private void PopulateSDKCapabilities(SOLNOTECAudioSurround audioSurroundInterface)
         {
             onConsole?.Invoke("Setting up Data Definations for (" + Name + ": Audio Surround)");
             if (audioSurroundInterface.hasMode || audioSurroundInterface.hasSetMode)
             {
-                AddModeDataDefination("supportedModes", audioSurroundInterface.supportedModes);
+                AddModeDataDefinition("supportedModes", audioSurroundInterface.supportedModes);
             }
             if (audioSurroundInterface.hasMode)
             {
@@ -250,49 +250,49 @@ namespace SOLNOTEC.SDK.EntityModel
             }
 
         }
-        private void PopulateSDKCapabilties(SOLNOTECAudioTone audioToneInterface)
+        private void PopulateSDKCapabilities(SOLNOTECAudioTone audioToneInterface)
         {
             onConsole?.Invoke("Setting up Data Definations for (" + Name + ": Audio Tone)");
             if (audioToneInterface.hasBassDecibels || audioToneInterface.hasSetBassDecibels)
             {
-                AddDecibelDataDefination($"bassDecibelRange",
+                AddDecibelDataDefinition("bassDecibelRange",
                                          audioToneInterface.bassDecibelRange);
             }
             if (audioToneInterface.hasBassRelative || audioToneInterface.hasSetBassRelative)
             {
-                AddRelativeDataDefination($"bassRelativeRange",
+                AddRelativeDataDefinition("bassRelativeRange",
                                           audioToneInterface.bassRelativeRange);
             }
             if (audioToneInterface.hasActiveProfile || audioToneInterface.hasSetProfile)
             {
-                AddModeDataDefination($"supportedProfiles",
+                AddModeDataDefinition("supportedProfiles",
                                     audioToneInterface.supportedProfiles);
             }
             if (audioToneInterface.hasTrebleDecibels || audioToneInterface.hasSetTrebleDecibels)
             {
-                AddDecibelDataDefination($"trebleDecibelRange",
+                AddDecibelDataDefinition("trebleDecibelRange",
                                             audioToneInterface.trebleDecibelRange);
             }
             if (audioToneInterface.hasTrebleRelative || audioToneInterface.hasSetTrebleRelative)
             {
-                AddRelativeDataDefination($"trebleRelativeRange",
+                AddRelativeDataDefinition("trebleRelativeRange",
                                             audioToneInterface.trebleRelativeRange);
             }
             if (audioToneInterface.hasActiveProfile)
             {
-                AddDataDefinition<String>($"activeProfile",
-                                    capabilityValues: $"supportedProfiles");
+                AddDataDefinition<String>("activeProfile",
+                                    capabilityValues: "supportedProfiles");
             }
             if (audioToneInterface.hasBassDecibels)
             {
-                AddDataDefinition<double>($"bassDecibels",
-                                    $"bassDecibelRange");
+                AddDataDefinition<double>("bassDecibels",
+                                    "bassDecibelRange");
             }
             if (audioToneInterface.hasBassRelative)
             {
-                AddDataDefinition<double>($"bassRelative",
+                AddDataDefinition<double>("bassRelative",
                                     null,
-                                    $"bassRelativeRange",
+                                    "bassRelativeRange",
                                     null,
                                     null,
                                     null,
@@ -300,22 +300,22 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (audioToneInterface.hasIsControlOn)
             {
-                AddDataDefinition<Boolean>($"isControlOn");
+                AddDataDefinition<Boolean>("isControlOn");
             }
             if (audioToneInterface.hasIsLoudnessOn)
             {
-                AddDataDefinition<Boolean>($"isLoudnessOn");
+                AddDataDefinition<Boolean>("isLoudnessOn");
             }
             if (audioToneInterface.hasTrebleDecibels)
             {
-                AddDataDefinition<double>($"trebleDecibels",
-                                    $"trebleDecibelRange");
+                AddDataDefinition<double>("trebleDecibels",
+                                    "trebleDecibelRange");
             }
             if (audioToneInterface.hasTrebleRelative)
             {
-                AddDataDefinition<double>($"trebleRelative",
+                AddDataDefinition<double>("trebleRelative",
                                     null,
-                                    $"trebleRelativeRange",
+                                    "trebleRelativeRange",
                                     null,
                                     null,
                                     null,
@@ -323,87 +323,87 @@ namespace SOLNOTEC.SDK.EntityModel
             }
 
             if (audioToneInterface.hasControlOff)
-                AddDataAction($"controlOff",
+                AddDataAction("controlOff",
                                          null,
                                          (parameters) => audioToneInterface.ControlOff());
 
             if (audioToneInterface.hasControlOn)
-                AddDataAction($"controlOn",
+                AddDataAction("controlOn",
                                          null,
                                          (parameters) => audioToneInterface.ControlOn());
 
             if (audioToneInterface.hasLoudnessOff)
-                AddDataAction($"loudnessOff",
+                AddDataAction("loudnessOff",
                                          null,
                                          (parameters) => audioToneInterface.LoudnessOff());
 
             if (audioToneInterface.hasLoudnessOn)
-                AddDataAction($"loudnessOn",
+                AddDataAction("loudnessOn",
                                          null,
                                          (parameters) => audioToneInterface.LoudnessOn());
 
             if (audioToneInterface.hasLowerBass)
-                AddDataAction($"lowerBass",
+                AddDataAction("lowerBass",
                                          (o) => audioToneInterface.LowerBass(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasLowerTreble)
-                AddDataAction($"lowerTreble",
+                AddDataAction("lowerTreble",
                                          (o) => audioToneInterface.LowerTreble(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasRaiseBass)
-                AddDataAction($"raiseBass",
+                AddDataAction("raiseBass",
                                          (o) => audioToneInterface.RaiseBass(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasRaiseTreble)
-                AddDataAction($"raiseTreble",
+                AddDataAction("raiseTreble",
                                          (o) => audioToneInterface.RaiseTreble(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasSetBassDecibels)
-                AddDataAction($"setBassDecibels",
+                AddDataAction("setBassDecibels",
                                          (o) => audioToneInterface.SetBassDecibels(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasSetBassRelative)
-                AddDataAction($"setBassRelative",
+                AddDataAction("setBassRelative",
                                          (o) => audioToneInterface.SetBassRelative(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasSetBassToDefault)
-                AddDataAction($"setBassToDefault",
+                AddDataAction("setBassToDefault",
                                          null,
                                          (parameters) => audioToneInterface.SetBassToDefault());
 
             if (audioToneInterface.hasSetProfile)
-                AddDataAction($"setProfile",
+                AddDataAction("setProfile",
                                          (o) => audioToneInterface.SetProfile(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasSetTrebleDecibels)
-                AddDataAction($"setTrebleDecibels",
+                AddDataAction("setTrebleDecibels",
                                          (o) => audioToneInterface.SetTrebleDecibels(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasSetTrebleRelative)
-                AddDataAction($"setTrebleRelative",
+                AddDataAction("setTrebleRelative",
                                          (o) => audioToneInterface.SetTrebleRelative(),
                                          (parameters) => audioToneInterface.ToDictionary());
 
             if (audioToneInterface.hasSetTrebleToDefault)
-                AddDataAction($"setTrebleToDefault",
+                AddDataAction("setTrebleToDefault",
                                          null,
                                          (parameters) => audioToneInterface.SetTrebleToDefault());
 
             if (audioToneInterface.hasToggleControl)
-                AddDataAction($"toggleControl",
+                AddDataAction("toggleControl",
                                          null,
                                          (parameters) => audioToneInterface.ToggleControl());
 
             if (audioToneInterface.hasToggleLoudness)
-                AddDataAction($"toggleLoudness",
+                AddDataAction("toggleLoudness",
                                          null,
                                          (parameters) => audioToneInterface.ToggleLoudness());
 
@@ -453,7 +453,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (audioToneInterface.hasTrebleDecibels || audioToneInterface.hasSetTrebleDecibels)
             {
-                AddDecibelCaptureValue($"trebleDecibelRange",
+                AddDecibelCaptureValue("trebleDecibelRange",
                                     audioToneInterface.trebleDecibelRange);
             }
             if (audioToneInterface.hasTrebleDecibels)
@@ -468,11 +468,11 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (audioToneInterface.hasTrebleRelative || audioToneInterface.hasSetTrebleRelative)
             {
-                AddRelativeCaptureValue($"trebleRelativeRange",
+                AddRelativeCaptureValue("trebleRelativeRange",
                                     audioToneInterface.trebleRelativeRange);
             }
         }
-        private void PopulateSDKCapabilties(SOLNOTECMicrophonePosition microphonePositionInterface)
+        private void PopulateSDKCapabilities(SOLNOTECMicrophonePosition microphonePositionInterface)
         {
             onConsole?.Invoke("Setting up Data Definations for (" + Name + ": Microphone Position)");
             if (microphonePositionInterface.hasHorizontalActivePositions)
@@ -481,7 +481,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (microphonePositionInterface.hasHorizontalPosition)
             {
-                AddDataDefinition<SOLNOTECMicrophonePositionHorizontalCoordinates>($"horizontalPosition");
+                AddDataDefinition<SOLNOTECMicrophonePositionHorizontalCoordinates>("horizontalPosition");
             }
             if (microphonePositionInterface.hasIsActivePositionsEnabled)
             {
@@ -493,7 +493,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (microphonePositionInterface.hasRectangularPosition)
             {
-                AddDataDefinition<SOLNOTECMicrophonePositionRectangularCoordinates>($"rectangularPosition");
+                AddDataDefinition<SOLNOTECMicrophonePositionRectangularCoordinates>("rectangularPosition");
             }
 
             if (microphonePositionInterface.hasDisableActivePositions)
@@ -516,7 +516,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (microphonePositionInterface.hasHorizontalPosition)
             {
-                AddValue($"horizontalPosition",
+                AddValue("horizontalPosition",
                                     microphonePositionInterface.horizontalPosition);
             }
             if (microphonePositionInterface.hasIsActivePositionsEnabled)
@@ -531,11 +531,11 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (microphonePositionInterface.hasRectangularPosition)
             {
-                AddValue($"rectangularPosition",
+                AddValue("rectangularPosition",
                                     microphonePositionInterface.rectangularPosition);
             }
         }
-        private void PopulateSDKCapabilties(SOLNOTECSpeakerProtection speakerProtectionInterface)
+        private void PopulateSDKCapabilities(SOLNOTECSpeakerProtection speakerProtectionInterface)
         {
             onConsole?.Invoke("Setting up Data Definations for (" + Name + ": Speaker Protection)");
             if (speakerProtectionInterface.hasIsOn)

@@ -69,12 +69,12 @@ namespace SOLNOTEC.SDK.EntityModel
             // Update.
             each(c.audioLowCut, CreateSOLNOTECAudioLowCut);
             each(c.microphonePosition, CreateSOLNOTECMicrophonePosition);
-            each(c.audioMixer, PopulateSDKCapabilties);
-            each(c.audioOutputMonitoring, PopulateSDKCapabilties);
-            each(c.audioStereoBalance, PopulateSDKCapabilties);
-            each(c.audioSurround, PopulateSDKCapabilties);
-            each(c.audioTone, PopulateSDKCapabilties);
-            each(c.speakerProtection, PopulateSDKCapabilties);
+            each(c.audioMixer, PopulateSDKCapabilities);
+            each(c.audioOutputMonitoring, PopulateSDKCapabilities);
+            each(c.audioStereoBalance, PopulateSDKCapabilities);
+            each(c.audioSurround, PopulateSDKCapabilities);
+            each(c.audioTone, PopulateSDKCapabilities);
+            each(c.speakerProtection, PopulateSDKCapabilities);
             each(c.consumable, implement);
             each(c.mediaBridging, implement);
             each(c.mediaChannel, implement);
@@ -275,23 +275,23 @@ namespace SOLNOTEC.SDK.EntityModel
 
         // The ranges and lists of the data definitions are published as their values.
 
-        private void AddGainDataDefination(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
+        private void AddGainDataDefinition(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
         private void AddGainCaptureValue(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
-        private void AddBalanceDataDefination(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
+        private void AddBalanceDataDefinition(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
         private void AddBalanceCaptureValue(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
-        private void AddModeDataDefination(string name, List<string> values) { SetFeedbackValue(name, values); }
+        private void AddModeDataDefinition(string name, List<string> values) { SetFeedbackValue(name, values); }
 
         private void AddModeCaptureValue(string name, List<string> values) { SetFeedbackValue(name, values); }
 
-        private void AddDecibelDataDefination(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
+        private void AddDecibelDataDefinition(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
         private void AddDecibelCaptureValue(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
-        private void AddRelativeDataDefination(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
+        private void AddRelativeDataDefinition(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
         private void AddRelativeCaptureValue(string name, SOLNOTECRange range) { SetFeedbackValue(name, range); }
 
