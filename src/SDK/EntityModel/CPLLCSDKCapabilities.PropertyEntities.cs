@@ -796,15 +796,15 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.AddFunctionEntity(PowerMeterConstants.ResetEnergyFunctionName, null,
                     (b) =>
                     {
-                        SOLNOTECSensorDevice tempDevice = GetSOLNOTECDevice() as SOLNOTECSensorDevice;
+                        SOLNOTECSensorDevice sensorDevice = GetSOLNOTECDevice() as SOLNOTECSensorDevice;
 
                         if (powerMeterCapability.onResetEnergy != null)
                         {
                             powerMeterCapability.onResetEnergy();
                         }
-                        else if (tempDevice != null)
+                        else if (sensorDevice != null)
                         {
-                            tempDevice.setResetEnergy();
+                            sensorDevice.setResetEnergy();
                         }
 
                         return null;
